@@ -2771,7 +2771,7 @@ namespace D2xx_USB_Communication
             setText = setText + "set_evnt = " + set_evnt.ToString() + "\r\n";
             setText += "\r\n";
 
-            setText = setText + "set_dtim = " + set_dtim.ToString() + "\r\n";
+            setText = setText + "read_dtim = " + read_dtim.ToString() + "\r\n";
             setText = setText + "set_dtim = " + set_dtim.ToString() + "\r\n";
             setText += "\r\n";
 
