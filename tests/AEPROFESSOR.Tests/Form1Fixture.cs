@@ -107,6 +107,7 @@ namespace AEPROFESSOR.Tests
         public void Dispose()
         {
             Ui(() => context.ExitThread());
+            Directory.Delete(WorkDir, true);
         }
     }
 
