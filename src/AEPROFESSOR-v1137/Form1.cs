@@ -706,6 +706,7 @@ namespace D2xx_USB_Communication
                     {
                         //ポートリストを更新
                         lblFTDIPortCount.Text = "FTDI Port = " + ftdiDeviceSelectList.Length.ToString();
+                        cbxFTDIPortList.Items.Clear();
                         for (uint ix = 0; ix < ftdiDeviceSelectList.Length; ix++)
                         {
                             cbxFTDIPortList.Items.Add(ftdiDeviceSelectList[ix].SerialNumber);
@@ -821,8 +822,11 @@ namespace D2xx_USB_Communication
 
         private void txtDebugAddText(String buf)
         {
-            InfoStringList[InfoStringListCnt++] = buf;
-            if (InfoStringListCnt > 255) InfoStringListCnt = 0;
+            lock (InfoStringList)
+            {
+                InfoStringList[InfoStringListCnt++] = buf;
+                if (InfoStringListCnt > 255) InfoStringListCnt = 0;
+            }
         }
 
 
@@ -1356,9 +1360,9 @@ namespace D2xx_USB_Communication
                                         out_string[out_string_count] = "";
                                         this.Invoke(new DelegateUpdateRecvData(OnUpdateRecvData));
 
-                                        meas_buff[0] = 0x00;
+                                        Array.Clear(meas_buff, 0, meas_buff.Length);    //前の行の残りを次の行に持ち越さない
                                     }
-                                    else
+                                    else if (dummy_cnt < meas_buff.Length - 3)      //<CR><LF>と終端の分を残し，あふれた分は捨てる
                                     {
                                         if( FT_In_Buffer[i]==0x0d )chk0 = 1;
 
@@ -1377,7 +1381,7 @@ namespace D2xx_USB_Communication
                                 if(ExecuteMode==3)
                                 {
                                     System.Text.Encoding enc2 = System.Text.Encoding.GetEncoding("utf-8");
-                                    out_string[out_string_count] = enc2.GetString(FT_In_Buffer);
+                                    out_string[out_string_count] = enc2.GetString(FT_In_Buffer, 0, (int)recv_size);
                                     out_string_count++;
                                     if ((out_string_count < 10) == false) out_string_count = 0;
 
@@ -1633,7 +1637,7 @@ namespace D2xx_USB_Communication
 
 
 
-                                    meas_buff[0] = 0x00;
+                                    Array.Clear(meas_buff, 0, meas_buff.Length);
                                     dummy_cnt = 0;
                                 }
                             }
@@ -1652,6 +1656,7 @@ namespace D2xx_USB_Communication
         {
             while(true)
             {
+                if (bgwWaveCalc.CancellationPending) return;        //計測停止
                 if(!(wave_update_fix==wave_update_flg))
                 {
                     if (!(InputData0_cnt1 == InputData0_cnt0))
@@ -1666,7 +1671,7 @@ namespace D2xx_USB_Communication
 
                         if (fIndex3 > 524287)
                         {
-                            fIndex3 = 524287 - fPosXy;
+                            fIndex3 = fPosXy + 524288 - 1537;
                         }
 
                         if (fWave.fTrigger)
@@ -2409,10 +2414,11 @@ namespace D2xx_USB_Communication
             }
             else
             {
+                FileStream fs = null;
                 try
                 {
                     //ファイル出力第２次バージョン
-                    FileStream fs = new FileStream(strSaveFileName, FileMode.CreateNew, FileAccess.Write);
+                    fs = new FileStream(strSaveFileName, FileMode.CreateNew, FileAccess.Write);
 
                     //バッググラウンドでファイル出力する。
                     while(true)
@@ -2446,6 +2452,7 @@ namespace D2xx_USB_Communication
                     flgErrorSave = true;
                     txtDebugAddText("ファイル操作に関するまたはその他の例外が発生しました。");//2021/06/27
                     txtDebugAddText(ex.Message);
+                    if (fs != null) fs.Close();
                 }
             }
         }
