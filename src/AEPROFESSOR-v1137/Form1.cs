@@ -599,7 +599,7 @@ namespace D2xx_USB_Communication
                                     for (uint ix = 0; ix < ftdiDeviceCount; ix++)
                                     {
                                         ftdiValid[ix] = false;
-                                        if (ftdiDeviceList[ix].Description.ToString() == "USB <-> Serial Converter")
+                                        if (ftdiDeviceList[ix].Description == "USB <-> Serial Converter")
                                         {
                                             ftdiDeviceSelListCount++;
                                             ftdiValid[ix] = true;
@@ -614,7 +614,7 @@ namespace D2xx_USB_Communication
                                         ftdiDeviceSelListCountBak = ftdiDeviceSelListCount;
                                         for (uint ix = 0; ix < ftdiDeviceCount; ix++)
                                         {
-                                            if (ftdiDeviceList[ix].Description.ToString() == "USB <-> Serial Converter")
+                                            if (ftdiDeviceList[ix].Description == "USB <-> Serial Converter")
                                             {
                                                 ftdiDeviceSelectList[ix2] = ftdiDeviceList[ix];
                                                 ix2++;
@@ -1665,9 +1665,9 @@ namespace D2xx_USB_Communication
                         uint fPosXy = InputData0_cnt0 -1;
                         if (fPosXy > 524287)
                         {
-                            fPosXy = 524287 - 0;
+                            fPosXy = 524287;
                         }
-                        uint fIndex3 = fPosXy - 1537 - 0;
+                        uint fIndex3 = fPosXy - 1537;
 
                         if (fIndex3 > 524287)
                         {
@@ -2061,7 +2061,7 @@ namespace D2xx_USB_Communication
                                     }
                                     else
                                     {
-                                        nudThreshEvent.Value = (decimal)read_evnt;
+                                        nudThreshEvent.Value = read_evnt;
                                     }
                                     txtThreshLevel.Text = read_thrs.ToString();
                                     strThreshLevel = txtThreshLevel.Text;
@@ -2565,8 +2565,6 @@ namespace D2xx_USB_Communication
 
         private bool chkFileNameFind()
         {
-            bool fn_flg = false;
-
             try
             {
                 string fn;
@@ -2851,7 +2849,7 @@ namespace D2xx_USB_Communication
 
                     if (tmpSize >= 0 & tmpSize <= 100000)
                     {
-                        intFileSaveSampleSize = (uint)tmpSize;       //2021/08/04
+                        intFileSaveSampleSize = tmpSize;       //2021/08/04
                     }
                     else
                     {
