@@ -132,7 +132,7 @@ namespace D2xx_USB_Communication
 
         string[] strModeTittle = { "計測間隔", "計測トリガ" };
         string[] strMeasTimeCommand = { "T0", "T1", "T2" };
-        int[] strMeasTimeSaveSize = {2500,25000,250000};
+        int[] intMeasTimeSaveSize = {2500,25000,250000};
         string[] strDeadTimeCommand = { "D0", "D1", "D2" };
 
         string[] strEventThreshCommand = { "E0", "E1", "E2", "E3", "E4","E5","E6","E7","E8","E9","EA","EB","EC","ED","EE","EF" };
@@ -1175,7 +1175,7 @@ namespace D2xx_USB_Communication
                     }
                 }
 
-                InputAeSaveDataSize = strMeasTimeSaveSize[tdtag] + 1000;
+                InputAeSaveDataSize = intMeasTimeSaveSize[tdtag] + 1000;
             }
         }
 
@@ -2829,11 +2829,11 @@ namespace D2xx_USB_Communication
                 //デバッグファイルを同ディレクトリに置くと設定を読み込む
                 string[] lines = System.IO.File.ReadAllLines(strDebugFile);
 
-                int axis = lines.Length;
+                int line_count = lines.Length;
 
-                strDebugValue = new string[axis+1];
+                strDebugValue = new string[line_count+1];
 
-                for (ix = 0; ix <= axis - 1; ix++)
+                for (ix = 0; ix <= line_count - 1; ix++)
                 {
                     for (iy = 0; iy < strDebugHeader.Length; iy++)
                     {
