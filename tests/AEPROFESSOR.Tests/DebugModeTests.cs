@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AEPROFESSOR.Tests
 {
-    // issue 5: IMA250.dbg によるデバッグモードと情報ウィンドウ (Form3)
+    // IMA250.dbg によるデバッグモードと情報ウィンドウ (Form3)
     public partial class Form1Tests
     {
         private static readonly string[] DebugControls = { "lblCount0", "lblCount1", "lblRecvCountTotal", "lblDebugFlag", "lblMeasOffCount",

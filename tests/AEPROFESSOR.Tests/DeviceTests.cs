@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AEPROFESSOR.Tests
 {
-    // issue 3: 代用品の IMA250 を通した接続・設定・計測値・ファイル保存・終了
+    // 代用品の IMA250 を通した接続・設定・計測値・ファイル保存・終了
     public partial class Form1Tests
     {
         //1 周期 10 サンプル: 計測時間 1ms (2500 サンプル) ごとに

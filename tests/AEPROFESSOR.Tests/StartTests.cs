@@ -4,7 +4,7 @@ using Xunit;
 
 namespace AEPROFESSOR.Tests
 {
-    // issue 2: ビルドして主ウィンドウが開く
+    // ビルドして主ウィンドウが開く
     public partial class Form1Tests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace AEPROFESSOR.Tests
 {
-    // issue 4: 検出信号 (M1) の波形ウィンドウとバイナリ保存
+    // 検出信号 (M1) の波形ウィンドウとバイナリ保存
     public partial class Form1Tests
     {
         //-500..499 を繰り返すランプ
